@@ -10,7 +10,7 @@ namespace FPScanner
 	/// and calls the wrong native method.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("7B394D28-B8A4-4DB0-A725-E1F94910C23A")]
 	public interface _FPSLID
 	{
@@ -116,12 +116,12 @@ namespace FPScanner
 		string GetSerialNumber();
 	}
 	/// <summary>
-	/// InterfaceType 2 makes this a dispatch-only event interface. The component raises events by
+	/// InterfaceIsIDispatch makes this a dispatch-only event interface. The component raises events by
 	/// DispId alone, so these ids, not the method order, tie each handler to its event.
 	/// </summary>
 	[Guid("3EB7859E-39DF-49E1-BF69-18E011F3FD85")]
-	[InterfaceType(2)]
-	[TypeLibType(4240)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface __FPSLID
 	{
