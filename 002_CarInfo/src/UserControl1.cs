@@ -40,9 +40,7 @@ namespace CarInfo
         }
 
         protected override void Dispose(bool disposing) {
-            // Same as disposing && components != null: components are released only on an explicit
-            // Dispose call, not from a finalizer, and only when set.
-            if (!(!disposing || this.components == null)) {
+            if (disposing && this.components != null) {
                 this.components.Dispose();
             }
             base.Dispose(disposing);
